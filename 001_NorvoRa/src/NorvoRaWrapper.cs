@@ -106,6 +106,8 @@ namespace NorvoRa
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(1610809372)]
         public virtual extern void Finalize();
+        
+        public virtual extern event __xnErrors_OnErrorEventHandler OnError;
     }
     
     /// <summary>

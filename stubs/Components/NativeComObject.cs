@@ -3,6 +3,7 @@
 // as a real RCW. A managed object handed out through Mono's COM marshalling comes back unwrapped,
 // and some calls then fail on it (ReleaseComObject, the IEnumVARIANT marshaller); this does not.
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace StandIns
@@ -15,8 +16,11 @@ namespace StandIns
         delegate int QueryInterfaceMethod(IntPtr self, ref Guid iid, out IntPtr ppv);
         delegate uint RefCountMethod(IntPtr self);
 
-        // The delegates stay referenced here for as long as the native object may be called.
-        Delegate[] methods;
+        // Every object's methods stay referenced for the life of the process and are never
+        // finalized: Mono frees a delegate's native thunk when it finalizes the delegate, and the
+        // RCWs over these objects call Release from their own finalizers, in any order (at exit too).
+        static readonly List<Delegate[]> Kept = new List<Delegate[]>();
+
         Guid interfaceId;
         int refCount;
 
@@ -26,15 +30,20 @@ namespace StandIns
         protected void Layout(Guid interfaceId, params Delegate[] interfaceMethods)
         {
             this.interfaceId = interfaceId;
-            this.methods = new Delegate[3 + interfaceMethods.Length];
-            this.methods[0] = new QueryInterfaceMethod(this.QueryInterface);
-            this.methods[1] = new RefCountMethod(self => (uint)++this.refCount);
-            this.methods[2] = new RefCountMethod(self => (uint)--this.refCount);
-            interfaceMethods.CopyTo(this.methods, 3);
-            IntPtr vtable = Marshal.AllocHGlobal(IntPtr.Size * this.methods.Length);
-            for (int i = 0; i < this.methods.Length; i++)
+            var methods = new Delegate[3 + interfaceMethods.Length];
+            methods[0] = new QueryInterfaceMethod(this.QueryInterface);
+            methods[1] = new RefCountMethod(self => (uint)++this.refCount);
+            methods[2] = new RefCountMethod(self => (uint)--this.refCount);
+            interfaceMethods.CopyTo(methods, 3);
+            IntPtr vtable = Marshal.AllocHGlobal(IntPtr.Size * methods.Length);
+            for (int i = 0; i < methods.Length; i++)
             {
-                Marshal.WriteIntPtr(vtable, i * IntPtr.Size, Marshal.GetFunctionPointerForDelegate(this.methods[i]));
+                Marshal.WriteIntPtr(vtable, i * IntPtr.Size, Marshal.GetFunctionPointerForDelegate(methods[i]));
+                GC.SuppressFinalize(methods[i]);
+            }
+            lock (Kept)
+            {
+                Kept.Add(methods);
             }
             this.Pointer = Marshal.AllocHGlobal(IntPtr.Size);
             Marshal.WriteIntPtr(this.Pointer, vtable);

@@ -4,6 +4,7 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using NorvoRa;
+using WelraVan;
 
 namespace Example
 {
@@ -22,6 +23,7 @@ namespace Example
         static void Main()
         {
             ErrorManager();
+            Dialog();
         }
 
         static void ErrorManager()
@@ -45,6 +47,48 @@ namespace Example
             Console.WriteLine("after ClearError: {0} \"{1}\"", settings.ErrNumber, settings.ErrDescription);
             events.OnError -= onError;
             errors.Finalize();
+        }
+
+        static void Dialog()
+        {
+            Console.WriteLine("== WelraVan dialog and timer");
+            var source = new StandIns.WelraVanSource();
+            var dialog = Events<__xnDialogs_Event>(source);
+            var timer = Events<__xnTimer_Event>(source);
+            bool refuseOK = true;
+            dialog.InitDialog += hDlg => Console.WriteLine("InitDialog: dialog " + hDlg);
+            dialog.WMCommand += (int hDlg, ref int wParam, ref int lParam) =>
+            {
+                Console.WriteLine("WMCommand: dialog {0}, wParam {1}, lParam {2}; handler sets lParam to {3}", hDlg, wParam, lParam, wParam * 10);
+                lParam = wParam * 10;
+            };
+            dialog.FileChange += hDlg => Console.WriteLine("FileChange: dialog " + hDlg);
+            dialog.FolderChange += hDlg => Console.WriteLine("FolderChange: dialog " + hDlg);
+            dialog.TypeChange += hDlg => Console.WriteLine("TypeChange: dialog " + hDlg);
+            dialog.DialogOK += (ref bool bCancel) =>
+            {
+                Console.WriteLine("DialogOK: handler sets bCancel to " + refuseOK);
+                bCancel = refuseOK;
+                refuseOK = false;
+            };
+            dialog.DialogClose += () => Console.WriteLine("DialogClose");
+            timer.OnTimer += () => Console.WriteLine("OnTimer");
+
+            source.Open(1001);
+            int command = 7, argument = 0;
+            source.Command(ref command, ref argument);
+            Console.WriteLine("source got back: wParam {0}, lParam {1}", command, argument);
+            source.FileChanged();
+            source.FolderChanged();
+            source.TypeChanged();
+            Console.WriteLine("source: OK closed the dialog: {0}, still open: {1}", source.PressOK(), source.IsOpen);
+            Console.WriteLine("source: OK closed the dialog: {0}, still open: {1}", source.PressOK(), source.IsOpen);
+            for (int i = 0; i < 3; i++)
+            {
+                source.Tick();
+            }
+            ((IDisposable)dialog).Dispose();
+            ((IDisposable)timer).Dispose();
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using NorvoRa;
 using WelraVan;
+using ConceptComTimeSurvey;
 
 namespace Example
 {
@@ -24,6 +25,7 @@ namespace Example
         {
             ErrorManager();
             Dialog();
+            TimeSurvey();
         }
 
         static void ErrorManager()
@@ -89,6 +91,31 @@ namespace Example
             }
             ((IDisposable)dialog).Dispose();
             ((IDisposable)timer).Dispose();
+        }
+
+        static void TimeSurvey()
+        {
+            Console.WriteLine("== ConceptComTimeSurvey time survey");
+            var survey = Wrap<cptTimeSurveyClass>(new StandIns.TimeSurvey());
+            int session = survey.NewSession("ACME", "anna");
+            int id = survey.NewSurvey(session, "PROD");
+            Console.WriteLine("NewSession: {0}, NewSurvey: {1}", session, id);
+            string user = null;
+            Console.WriteLine("SetParam MACHINE: {0} parameter(s), user {1}", survey.SetParam(id, "MACHINE", "M-12", ref user), user);
+            Console.WriteLine("SetParam PHASE: {0} parameter(s)", survey.SetParam(id, "PHASE", "20", ref user));
+            Console.WriteLine("GetParam: MACHINE {0}, PHASE {1}", survey.GetParam(id, "MACHINE"), survey.GetParam(id, "PHASE"));
+            Console.WriteLine("CheckSurvey: " + survey.CheckSurvey(id));
+            Console.WriteLine("WriteSurvey: " + survey.WriteSurvey(id, 0, new DateTime(2026, 12, 13, 8, 30, 0), "T01"));
+            int record = 0;
+            Console.WriteLine("FinalizeSurvey: {0}, record {1}", survey.FinalizeSurvey(id, ref record), record);
+            Console.WriteLine("CheckSurvey of survey 99: {0} ({1})", survey.CheckSurvey(99), survey.get_TimeError(1));
+            object records = null;
+            survey.WriteAndCheck_Presence(ref records, "anna", "IN", new DateTime(2026, 12, 13, 8, 0, 0), lSeconds: 14400);
+            survey.WriteAndCheck_Presence(ref records, "anna", "OUT", new DateTime(2026, 12, 13, 12, 0, 0));
+            foreach (object error in survey.CheckSeq_Presence("ACME", "anna"))
+            {
+                Console.WriteLine("CheckSeq_Presence: " + error);
+            }
         }
     }
 }

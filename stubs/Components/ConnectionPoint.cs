@@ -10,21 +10,18 @@ namespace StandIns
 {
     public sealed class ConnectionPoint : NativeComObject
     {
-        const int E_NOTIMPL = unchecked((int)0x80004001);
         const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
 
         delegate int AdviseMethod(IntPtr self, IntPtr sink, out int cookie);
         delegate int UnadviseMethod(IntPtr self, int cookie);
-        delegate int NotCalledMethod(IntPtr self, IntPtr argument);
 
         readonly Dictionary<int, object> sinks = new Dictionary<int, object>();
         int lastCookie;
 
         public ConnectionPoint()
         {
-            NotCalledMethod notCalled = (self, argument) => E_NOTIMPL;
             // GetConnectionInterface, GetConnectionPointContainer, Advise, Unadvise, EnumConnections
-            this.Layout(typeof(IConnectionPoint).GUID, notCalled, notCalled, new AdviseMethod(this.Advise), new UnadviseMethod(this.Unadvise), notCalled);
+            this.Layout(typeof(IConnectionPoint).GUID, NotCalled(), NotCalled(), new AdviseMethod(this.Advise), new UnadviseMethod(this.Unadvise), NotCalled());
         }
 
         // The sinks advised now, in the order they were advised.

@@ -11,10 +11,12 @@ namespace StandIns
     public abstract class NativeComObject
     {
         const int E_NOINTERFACE = unchecked((int)0x80004002);
+        const int E_NOTIMPL = unchecked((int)0x80004001);
         static readonly Guid IID_IUnknown = new Guid("00000000-0000-0000-C000-000000000046");
 
         delegate int QueryInterfaceMethod(IntPtr self, ref Guid iid, out IntPtr ppv);
         delegate uint RefCountMethod(IntPtr self);
+        delegate int NotCalledMethod(IntPtr self, IntPtr argument);
 
         // Every object's methods stay referenced for the life of the process and are never
         // finalized: Mono frees a delegate's native thunk when it finalizes the delegate, and the
@@ -25,6 +27,12 @@ namespace StandIns
         int refCount;
 
         public IntPtr Pointer { get; private set; }
+
+        // Fills a vtable slot of a method that nothing here calls.
+        protected static Delegate NotCalled()
+        {
+            return new NotCalledMethod((self, argument) => E_NOTIMPL);
+        }
 
         // Lays out the object: the interface answers to interfaceId, its methods in vtable order.
         protected void Layout(Guid interfaceId, params Delegate[] interfaceMethods)

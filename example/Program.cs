@@ -61,8 +61,9 @@ namespace Example
             dialog.InitDialog += hDlg => Console.WriteLine("InitDialog: dialog " + hDlg);
             dialog.WMCommand += (int hDlg, ref int wParam, ref int lParam) =>
             {
-                Console.WriteLine("WMCommand: dialog {0}, wParam {1}, lParam {2}; handler sets lParam to {3}", hDlg, wParam, lParam, wParam * 10);
+                Console.WriteLine("WMCommand: dialog {0}, wParam {1}, lParam {2}; handler sets them to {3} and {4}", hDlg, wParam, lParam, wParam + 1, wParam * 10);
                 lParam = wParam * 10;
+                wParam = wParam + 1;
             };
             dialog.FileChange += hDlg => Console.WriteLine("FileChange: dialog " + hDlg);
             dialog.FolderChange += hDlg => Console.WriteLine("FolderChange: dialog " + hDlg);

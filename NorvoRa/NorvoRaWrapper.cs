@@ -51,9 +51,7 @@ namespace NorvoRa
     [ComImport()]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("03556172-4501-4744-B20F-89A4D9063FF2")]
-    [TypeLibType((System.Int16)(TypeLibTypeFlags.FHidden 
-                    | TypeLibTypeFlags.FNonExtensible 
-                    | TypeLibTypeFlags.FDispatchable))]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface __xnErrors
     {
         
@@ -115,10 +113,7 @@ namespace NorvoRa
     /// layout, so they must not be reordered.
     /// </summary>
     [ComImport()]
-    [TypeLibType((System.Int16)(TypeLibTypeFlags.FHidden 
-                    | TypeLibTypeFlags.FDual 
-                    | TypeLibTypeFlags.FNonExtensible 
-                    | TypeLibTypeFlags.FDispatchable))]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("22EEAC5A-5681-4398-9B24-C356E52E89F9")]
     public interface _xnErrors
     {
@@ -427,7 +422,6 @@ namespace NorvoRa
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmpConnectionPoint = null;
             System.Guid tmpIID = new System.Guid(new byte[] {
                         0x72,
                         0x61,
@@ -447,8 +441,7 @@ namespace NorvoRa
                         0xf2});
             // A failing HRESULT from FindConnectionPoint becomes a managed exception here.
             // m_ConnectionPoint then stays null, so the next add_OnError retries Init.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out this.m_ConnectionPoint);
             // Each Init starts a fresh list. This matches remove_OnError dropping the list when
             // the last sink goes.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -472,11 +465,9 @@ namespace NorvoRa
                     this.Init();
                 }
                 __xnErrors_SinkHelper tmpSinkHelper = new __xnErrors_SinkHelper();
-                int tmpCookie = 0;
                 // If Advise throws, the helper is never added to the list, and the finally block
                 // still releases the lock.
-                this.m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-                tmpSinkHelper.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
                 // The delegate is assigned after Advise. Until then an incoming event reaches a
                 // helper with a null delegate and is ignored.
                 tmpSinkHelper.m_OnErrorDelegate = h;

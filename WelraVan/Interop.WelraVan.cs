@@ -274,9 +274,7 @@ namespace WelraVan
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
             System.Guid g;
-            tmp = null;
             byte[] tmpByte = new byte[16];
             tmpByte[0] = 81;
             tmpByte[1] = 127;
@@ -295,8 +293,7 @@ namespace WelraVan
             tmpByte[14] = 194;
             tmpByte[15] = 110;
             g = new System.Guid(tmpByte);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
         }
@@ -308,7 +305,6 @@ namespace WelraVan
         /// </summary>
         public void add_WMCommand(__xnDialogs_WMCommandEventHandler handler)
         {
-            int tmp;
             System.Threading.Monitor.Enter(this);
             try
             {
@@ -320,12 +316,10 @@ namespace WelraVan
                     this.Init();
                 }
                 sinkHelper = new __xnDialogs_SinkHelper();
-                tmp = 0;
                 // If Advise throws, the sink is never added to the list, and the finally block
                 // still releases the lock.
-                this.m_ConnectionPoint.Advise(sinkHelper, out tmp);
                 // The cookie is kept on the sink because Unadvise in the matching remove needs it.
-                sinkHelper.m_dwCookie = tmp;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_WMCommandDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -351,7 +345,7 @@ namespace WelraVan
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    // The count is read before RemoveAt, so a value of 1 means the sink just
+                    // The tmp is read before RemoveAt, so a value of 1 means the sink just
                     // removed was the last one.
                     tmp = this.m_aEventSinkHelpers.Count;
                     i = 0;
@@ -396,7 +390,6 @@ namespace WelraVan
 
         public void add_InitDialog(__xnDialogs_InitDialogEventHandler handler)
         {
-            int tmp;
             System.Threading.Monitor.Enter(this);
             try
             {
@@ -406,9 +399,7 @@ namespace WelraVan
                     this.Init();
                 }
                 sinkHelper = new __xnDialogs_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tmp);
-                sinkHelper.m_dwCookie = tmp;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_InitDialogDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -466,7 +457,6 @@ namespace WelraVan
 
         public void add_FileChange(__xnDialogs_FileChangeEventHandler handler)
         {
-            int tmp;
             System.Threading.Monitor.Enter(this);
             try
             {
@@ -476,9 +466,7 @@ namespace WelraVan
                     this.Init();
                 }
                 sinkHelper = new __xnDialogs_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tmp);
-                sinkHelper.m_dwCookie = tmp;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FileChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -536,7 +524,6 @@ namespace WelraVan
 
         public void add_FolderChange(__xnDialogs_FolderChangeEventHandler handler)
         {
-            int tmp;
             System.Threading.Monitor.Enter(this);
             try
             {
@@ -546,9 +533,7 @@ namespace WelraVan
                     this.Init();
                 }
                 sinkHelper = new __xnDialogs_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tmp);
-                sinkHelper.m_dwCookie = tmp;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FolderChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -606,7 +591,6 @@ namespace WelraVan
 
         public void add_DialogOK(__xnDialogs_DialogOKEventHandler handler)
         {
-            int tmp;
             System.Threading.Monitor.Enter(this);
             try
             {
@@ -616,9 +600,7 @@ namespace WelraVan
                     this.Init();
                 }
                 sinkHelper = new __xnDialogs_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tmp);
-                sinkHelper.m_dwCookie = tmp;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_DialogOKDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -676,7 +658,6 @@ namespace WelraVan
 
         public void add_TypeChange(__xnDialogs_TypeChangeEventHandler handler)
         {
-            int tmp;
             System.Threading.Monitor.Enter(this);
             try
             {
@@ -686,9 +667,7 @@ namespace WelraVan
                     this.Init();
                 }
                 sinkHelper = new __xnDialogs_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tmp);
-                sinkHelper.m_dwCookie = tmp;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_TypeChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -746,7 +725,6 @@ namespace WelraVan
 
         public void add_DialogClose(__xnDialogs_DialogCloseEventHandler handler)
         {
-            int tmp;
             System.Threading.Monitor.Enter(this);
             try
             {
@@ -756,9 +734,7 @@ namespace WelraVan
                     this.Init();
                 }
                 sinkHelper = new __xnDialogs_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tmp);
-                sinkHelper.m_dwCookie = tmp;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_DialogCloseDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -871,9 +847,7 @@ namespace WelraVan
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
             System.Guid g;
-            tmp = null;
             byte[] tmpByte = new byte[16];
             tmpByte[0] = 91;
             tmpByte[1] = 228;
@@ -892,8 +866,7 @@ namespace WelraVan
             tmpByte[14] = 125;
             tmpByte[15] = 250;
             g = new System.Guid(tmpByte);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
         }
@@ -904,7 +877,6 @@ namespace WelraVan
         /// </summary>
         public void add_OnTimer(__xnTimer_OnTimerEventHandler handler)
         {
-            int tmp;
             System.Threading.Monitor.Enter(this);
             try
             {
@@ -914,9 +886,7 @@ namespace WelraVan
                     this.Init();
                 }
                 sinkHelper = new __xnTimer_SinkHelper();
-                tmp = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tmp);
-                sinkHelper.m_dwCookie = tmp;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnTimerDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }

@@ -251,7 +251,7 @@ namespace ConceptComTimeSurvey
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			[SpecialName]
 			[DispId(1745027072)]
-			public virtual extern void set_Details([In][Out][MarshalAs(UnmanagedType.Interface)] ref cptTimeSurveyDets p0);
+			public virtual extern void set_Details([In][Out][MarshalAs(UnmanagedType.Interface)] ref cptTimeSurveyDets objDetails);
 
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			[DispId(1610809359)]

@@ -129,7 +129,7 @@ namespace WelraVan
         /// </summary>
         public void Finalize()
         {
-            int tmp;
+            int count;
             int i;
             __xnDialogs_SinkHelper sinkHelper;
             System.Threading.Monitor.Enter(this);
@@ -137,9 +137,9 @@ namespace WelraVan
             {
                 if (this.m_ConnectionPoint != null)
                 {
-                    tmp = this.m_aEventSinkHelpers.Count;
+                    count = this.m_aEventSinkHelpers.Count;
                     i = 0;
-                    while (i < tmp)
+                    while (i < count)
                     {
                         sinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -178,7 +178,7 @@ namespace WelraVan
         /// </summary>
         public void Finalize()
         {
-            int tmp;
+            int count;
             int i;
             __xnTimer_SinkHelper sinkHelper;
             System.Threading.Monitor.Enter(this);
@@ -186,9 +186,9 @@ namespace WelraVan
             {
                 if (this.m_ConnectionPoint != null)
                 {
-                    tmp = this.m_aEventSinkHelpers.Count;
+                    count = this.m_aEventSinkHelpers.Count;
                     i = 0;
-                    while (i < tmp)
+                    while (i < count)
                     {
                         sinkHelper = (__xnTimer_SinkHelper)this.m_aEventSinkHelpers[i];
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

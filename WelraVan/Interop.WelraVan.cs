@@ -274,7 +274,7 @@ namespace WelraVan
 
         private void Init()
         {
-            System.Guid g;
+            System.Guid iid;
             byte[] tmpByte = new byte[16];
             tmpByte[0] = 81;
             tmpByte[1] = 127;
@@ -292,8 +292,8 @@ namespace WelraVan
             tmpByte[13] = 61;
             tmpByte[14] = 194;
             tmpByte[15] = 110;
-            g = new System.Guid(tmpByte);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
+            iid = new System.Guid(tmpByte);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
         }
@@ -337,7 +337,7 @@ namespace WelraVan
         /// </summary>
         public void remove_WMCommand(__xnDialogs_WMCommandEventHandler handler)
         {
-            int tmp;
+            int count;
             int i;
             __xnDialogs_SinkHelper sinkHelper;
             System.Threading.Monitor.Enter(this);
@@ -345,11 +345,11 @@ namespace WelraVan
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    // The tmp is read before RemoveAt, so a value of 1 means the sink just
+                    // The count is read before RemoveAt, so a value of 1 means the sink just
                     // removed was the last one.
-                    tmp = this.m_aEventSinkHelpers.Count;
+                    count = this.m_aEventSinkHelpers.Count;
                     i = 0;
-                    if (0 < tmp)
+                    if (0 < count)
                     {
                         do
                         {
@@ -366,7 +366,7 @@ namespace WelraVan
                                     // While other sinks remain, the connection point stays in use.
                                     // After the last one is gone it is released and both fields
                                     // are nulled, and the next add runs Init again.
-                                    if (tmp > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -377,7 +377,7 @@ namespace WelraVan
                                 }
                             }
                             i = i + 1;
-                        } while (i < tmp);
+                        } while (i < count);
                     }
                 }
             }
@@ -412,7 +412,7 @@ namespace WelraVan
 
         public void remove_InitDialog(__xnDialogs_InitDialogEventHandler handler)
         {
-            int tmp;
+            int count;
             int i;
             __xnDialogs_SinkHelper sinkHelper;
             System.Threading.Monitor.Enter(this);
@@ -420,9 +420,9 @@ namespace WelraVan
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    tmp = this.m_aEventSinkHelpers.Count;
+                    count = this.m_aEventSinkHelpers.Count;
                     i = 0;
-                    if (0 < tmp)
+                    if (0 < count)
                     {
                         do
                         {
@@ -433,7 +433,7 @@ namespace WelraVan
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    if (tmp > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -444,7 +444,7 @@ namespace WelraVan
                                 }
                             }
                             i = i + 1;
-                        } while (i < tmp);
+                        } while (i < count);
                     }
                 }
             }
@@ -479,7 +479,7 @@ namespace WelraVan
 
         public void remove_FileChange(__xnDialogs_FileChangeEventHandler handler)
         {
-            int tmp;
+            int count;
             int i;
             __xnDialogs_SinkHelper sinkHelper;
             System.Threading.Monitor.Enter(this);
@@ -487,9 +487,9 @@ namespace WelraVan
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    tmp = this.m_aEventSinkHelpers.Count;
+                    count = this.m_aEventSinkHelpers.Count;
                     i = 0;
-                    if (0 < tmp)
+                    if (0 < count)
                     {
                         do
                         {
@@ -500,7 +500,7 @@ namespace WelraVan
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    if (tmp > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -511,7 +511,7 @@ namespace WelraVan
                                 }
                             }
                             i = i + 1;
-                        } while (i < tmp);
+                        } while (i < count);
                     }
                 }
             }
@@ -546,7 +546,7 @@ namespace WelraVan
 
         public void remove_FolderChange(__xnDialogs_FolderChangeEventHandler handler)
         {
-            int tmp;
+            int count;
             int i;
             __xnDialogs_SinkHelper sinkHelper;
             System.Threading.Monitor.Enter(this);
@@ -554,9 +554,9 @@ namespace WelraVan
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    tmp = this.m_aEventSinkHelpers.Count;
+                    count = this.m_aEventSinkHelpers.Count;
                     i = 0;
-                    if (0 < tmp)
+                    if (0 < count)
                     {
                         do
                         {
@@ -567,7 +567,7 @@ namespace WelraVan
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    if (tmp > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -578,7 +578,7 @@ namespace WelraVan
                                 }
                             }
                             i = i + 1;
-                        } while (i < tmp);
+                        } while (i < count);
                     }
                 }
             }
@@ -613,7 +613,7 @@ namespace WelraVan
 
         public void remove_DialogOK(__xnDialogs_DialogOKEventHandler handler)
         {
-            int tmp;
+            int count;
             int i;
             __xnDialogs_SinkHelper sinkHelper;
             System.Threading.Monitor.Enter(this);
@@ -621,9 +621,9 @@ namespace WelraVan
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    tmp = this.m_aEventSinkHelpers.Count;
+                    count = this.m_aEventSinkHelpers.Count;
                     i = 0;
-                    if (0 < tmp)
+                    if (0 < count)
                     {
                         do
                         {
@@ -634,7 +634,7 @@ namespace WelraVan
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    if (tmp > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -645,7 +645,7 @@ namespace WelraVan
                                 }
                             }
                             i = i + 1;
-                        } while (i < tmp);
+                        } while (i < count);
                     }
                 }
             }
@@ -680,7 +680,7 @@ namespace WelraVan
 
         public void remove_TypeChange(__xnDialogs_TypeChangeEventHandler handler)
         {
-            int tmp;
+            int count;
             int i;
             __xnDialogs_SinkHelper sinkHelper;
             System.Threading.Monitor.Enter(this);
@@ -688,9 +688,9 @@ namespace WelraVan
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    tmp = this.m_aEventSinkHelpers.Count;
+                    count = this.m_aEventSinkHelpers.Count;
                     i = 0;
-                    if (0 < tmp)
+                    if (0 < count)
                     {
                         do
                         {
@@ -701,7 +701,7 @@ namespace WelraVan
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    if (tmp > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -712,7 +712,7 @@ namespace WelraVan
                                 }
                             }
                             i = i + 1;
-                        } while (i < tmp);
+                        } while (i < count);
                     }
                 }
             }
@@ -747,7 +747,7 @@ namespace WelraVan
 
         public void remove_DialogClose(__xnDialogs_DialogCloseEventHandler handler)
         {
-            int tmp;
+            int count;
             int i;
             __xnDialogs_SinkHelper sinkHelper;
             System.Threading.Monitor.Enter(this);
@@ -755,9 +755,9 @@ namespace WelraVan
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    tmp = this.m_aEventSinkHelpers.Count;
+                    count = this.m_aEventSinkHelpers.Count;
                     i = 0;
-                    if (0 < tmp)
+                    if (0 < count)
                     {
                         do
                         {
@@ -768,7 +768,7 @@ namespace WelraVan
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    if (tmp > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -779,7 +779,7 @@ namespace WelraVan
                                 }
                             }
                             i = i + 1;
-                        } while (i < tmp);
+                        } while (i < count);
                     }
                 }
             }
@@ -847,7 +847,7 @@ namespace WelraVan
         /// </summary>
         private void Init()
         {
-            System.Guid g;
+            System.Guid iid;
             byte[] tmpByte = new byte[16];
             tmpByte[0] = 91;
             tmpByte[1] = 228;
@@ -865,8 +865,8 @@ namespace WelraVan
             tmpByte[13] = 130;
             tmpByte[14] = 125;
             tmpByte[15] = 250;
-            g = new System.Guid(tmpByte);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
+            iid = new System.Guid(tmpByte);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
         }
@@ -903,7 +903,7 @@ namespace WelraVan
         /// </summary>
         public void remove_OnTimer(__xnTimer_OnTimerEventHandler handler)
         {
-            int tmp;
+            int count;
             int i;
             __xnTimer_SinkHelper sinkHelper;
             System.Threading.Monitor.Enter(this);
@@ -911,9 +911,9 @@ namespace WelraVan
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    tmp = this.m_aEventSinkHelpers.Count;
+                    count = this.m_aEventSinkHelpers.Count;
                     i = 0;
-                    if (0 < tmp)
+                    if (0 < count)
                     {
                         do
                         {
@@ -924,7 +924,7 @@ namespace WelraVan
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    if (tmp > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -935,7 +935,7 @@ namespace WelraVan
                                 }
                             }
                             i = i + 1;
-                        } while (i < tmp);
+                        } while (i < count);
                     }
                 }
             }

@@ -87,10 +87,10 @@ namespace StandIns
             return this.Details;
         }
 
-        public void set_Details(ref cptTimeSurveyDets p0)
+        public void set_Details(ref cptTimeSurveyDets objDetails)
         {
-            this.Details = (TimeSurveyDets)p0 ?? new TimeSurveyDets();
-            p0 = this.Details;
+            this.Details = (TimeSurveyDets)objDetails ?? new TimeSurveyDets();
+            objDetails = this.Details;
         }
 
         public void ResetSurveyID()

@@ -154,7 +154,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
     }
 
@@ -203,7 +202,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
     }
 }

@@ -181,7 +181,6 @@ namespace WelraVan
             {
                 this.m_WMCommandDelegate(hDlg, ref wParam, ref lParam);
             }
-            return;
         }
 
         public void InitDialog(int hDlg)
@@ -190,7 +189,6 @@ namespace WelraVan
             {
                 this.m_InitDialogDelegate(hDlg);
             }
-            return;
         }
 
         public void FileChange(int hDlg)
@@ -199,7 +197,6 @@ namespace WelraVan
             {
                 this.m_FileChangeDelegate(hDlg);
             }
-            return;
         }
 
         public void FolderChange(int hDlg)
@@ -208,7 +205,6 @@ namespace WelraVan
             {
                 this.m_FolderChangeDelegate(hDlg);
             }
-            return;
         }
 
         /// <summary>
@@ -221,7 +217,6 @@ namespace WelraVan
             {
                 this.m_DialogOKDelegate(ref bCancel);
             }
-            return;
         }
 
         public void TypeChange(int hDlg)
@@ -230,7 +225,6 @@ namespace WelraVan
             {
                 this.m_TypeChangeDelegate(hDlg);
             }
-            return;
         }
 
         public void DialogClose()
@@ -239,7 +233,6 @@ namespace WelraVan
             {
                 this.m_DialogCloseDelegate();
             }
-            return;
         }
 
         /// <summary>
@@ -247,7 +240,6 @@ namespace WelraVan
         /// cookie until an add method fills them in.
         /// </summary>
         internal __xnDialogs_SinkHelper()
-            : base()
         {
             this.m_dwCookie = 0;
             this.m_WMCommandDelegate = null;
@@ -295,7 +287,6 @@ namespace WelraVan
             iid = new System.Guid(tmpByte);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
-            return;
         }
 
         /// <summary>
@@ -327,7 +318,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         /// <summary>
@@ -385,7 +375,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void add_InitDialog(__xnDialogs_InitDialogEventHandler handler)
@@ -407,7 +396,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void remove_InitDialog(__xnDialogs_InitDialogEventHandler handler)
@@ -452,7 +440,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void add_FileChange(__xnDialogs_FileChangeEventHandler handler)
@@ -474,7 +461,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void remove_FileChange(__xnDialogs_FileChangeEventHandler handler)
@@ -519,7 +505,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void add_FolderChange(__xnDialogs_FolderChangeEventHandler handler)
@@ -541,7 +526,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void remove_FolderChange(__xnDialogs_FolderChangeEventHandler handler)
@@ -586,7 +570,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void add_DialogOK(__xnDialogs_DialogOKEventHandler handler)
@@ -608,7 +591,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void remove_DialogOK(__xnDialogs_DialogOKEventHandler handler)
@@ -653,7 +635,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void add_TypeChange(__xnDialogs_TypeChangeEventHandler handler)
@@ -675,7 +656,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void remove_TypeChange(__xnDialogs_TypeChangeEventHandler handler)
@@ -720,7 +700,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void add_DialogClose(__xnDialogs_DialogCloseEventHandler handler)
@@ -742,7 +721,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         public void remove_DialogClose(__xnDialogs_DialogCloseEventHandler handler)
@@ -787,7 +765,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         /// <summary>
@@ -795,17 +772,14 @@ namespace WelraVan
         /// IConnectionPointContainer. Nothing is connected until the first add.
         /// </summary>
         public __xnDialogs_EventProvider(object container)
-            : base()
         {
             this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
-            return;
         }
 
         public void Dispose()
         {
             this.Finalize();
             System.GC.SuppressFinalize(this);
-            return;
         }
     }
 
@@ -825,11 +799,9 @@ namespace WelraVan
             {
                 this.m_OnTimerDelegate();
             }
-            return;
         }
 
         internal __xnTimer_SinkHelper()
-            : base()
         {
             this.m_dwCookie = 0;
             this.m_OnTimerDelegate = null;
@@ -868,7 +840,6 @@ namespace WelraVan
             iid = new System.Guid(tmpByte);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
-            return;
         }
 
         /// <summary>
@@ -894,7 +865,6 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         /// <summary>
@@ -943,24 +913,20 @@ namespace WelraVan
             {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
 
         /// <summary>
         /// Nothing is connected until add_OnTimer is first called.
         /// </summary>
         public __xnTimer_EventProvider(object container)
-            : base()
         {
             this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
-            return;
         }
 
         public void Dispose()
         {
             this.Finalize();
             System.GC.SuppressFinalize(this);
-            return;
         }
     }
 }
